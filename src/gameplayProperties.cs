@@ -152,9 +152,9 @@ public class gameplayProperties : MonoBehaviour
 		if (GameObject.Find ("MainCharacterSelectionPanel(Clone)") && DialogPanel) {
 			DialogPanel.SetActive (false);
 				}
-		// A null mainMenu is the cue for Escape to act as Back; while it holds a reference, Escape
+		// A hidden mainMenu is the cue for Escape to act as Back; while it shows, Escape
 		// offers more apps or quits instead.
-		if (Input.GetKeyDown (KeyCode.Escape) && !mainMenu)
+		if (Input.GetKeyDown (KeyCode.Escape) && !mainMenu.activeSelf)
 		{
 		GoogleMobileAdsDemoScript._instance.ShowBanner();
 		playButton.SetActive(true);

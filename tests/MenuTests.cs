@@ -97,6 +97,14 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void EscapeOnTheSelectionGoesBackThenOffersMoreApps()
+	{
+		Assert.Equal("Active: MainMenu", Run("click PlayButton", "key Escape"));
+		Assert.Equal("Active: MainMenu, MoreAppsPanel", Run("key Escape"));
+		Assert.False(Engine.quit);
+	}
+
+	[Fact]
 	public void FacebookOpensThePage()
 	{
 		Run("click FacebookButton");
