@@ -162,20 +162,17 @@ public class gameplayProperties : MonoBehaviour
 		SoundManager.instance.ButtonClick();
 		SoundManager.instance.audioSource2.Stop();
 		
-			// These checks test the prefab fields, which are never cleared here, so every block
-			// runs on each Back: the selection clone is destroyed, then reactivated, and all four
-			// character clones are destroyed.
-			if(selectionMenu!=null)
+			// These checks test the clones: Back on the selection shows the main menu, and Back on
+			// a play panel destroys its clone and shows the selection again.
+			if(selectionMenuProp.activeSelf)
 			{
 				SoundManager.instance.backGroundMusicPlay();
 				mainMenu.SetActive(true);
 				Destroy(selectionMenuProp);
 			}
 
-			if(char1Gameplay!=null)
+			if(char1GameplayProp)
 			{
-			// This runs after Destroy on selectionMenuProp, which Unity defers to the end of the
-			// frame, so the object can still be reactivated here.
 			selectionMenuProp.SetActive (true);
 		
 				// Each character sprite is put back into its own grid slot: char1 (-100,100),
@@ -194,7 +191,7 @@ public class gameplayProperties : MonoBehaviour
 				Destroy(char1GameplayProp);
 			}
 
-			if(char2Gameplay!=null)
+			if(char2GameplayProp)
 			{
 				selectionMenuProp.SetActive (true);
 		
@@ -209,7 +206,7 @@ public class gameplayProperties : MonoBehaviour
 				Destroy(char2GameplayProp);
 			}
 
-			if(char3Gameplay!=null)
+			if(char3GameplayProp)
 			{
 				selectionMenuProp.SetActive (true);
 		
@@ -224,7 +221,7 @@ public class gameplayProperties : MonoBehaviour
 				Destroy(char3GameplayProp);
 			}
 
-			if(char4Gameplay!=null)
+			if(char4GameplayProp)
 			{
 				selectionMenuProp.SetActive (true);
 		
@@ -272,7 +269,7 @@ public class gameplayProperties : MonoBehaviour
 		SoundManager.instance.ButtonClick();
 		SoundManager.instance.audioSource2.Stop();
 		
-		if(selectionMenu!=null)
+		if(selectionMenuProp.activeSelf)
 		{
 			SoundManager.instance.backGroundMusicPlay();
 			mainMenu.SetActive(true);
@@ -280,7 +277,7 @@ public class gameplayProperties : MonoBehaviour
 		}
 		
 		
-		if(char1Gameplay!=null)
+		if(char1GameplayProp)
 		{
 			selectionMenuProp.SetActive (true);
 			
@@ -295,7 +292,7 @@ public class gameplayProperties : MonoBehaviour
 			Destroy(char1GameplayProp);
 		}
 		
-		if(char2Gameplay!=null)
+		if(char2GameplayProp)
 		{
 			selectionMenuProp.SetActive (true);
 			
@@ -310,7 +307,7 @@ public class gameplayProperties : MonoBehaviour
 			Destroy(char2GameplayProp);
 		}
 		
-		if(char3Gameplay!=null)
+		if(char3GameplayProp)
 		{
 			selectionMenuProp.SetActive (true);
 			
@@ -325,7 +322,7 @@ public class gameplayProperties : MonoBehaviour
 			Destroy(char3GameplayProp);
 		}
 		
-		if(char4Gameplay!=null)
+		if(char4GameplayProp)
 		{
 			selectionMenuProp.SetActive (true);
 			

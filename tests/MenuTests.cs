@@ -49,18 +49,26 @@ public class MenuTests
 		Assert.Equal("Active: MainGamePlayPanelForCharacter2(Clone)", Run("click PlayButton", "click char2"));
 	}
 
-	[Theory]
-	[InlineData("", "click PreviousButton")]
-	[InlineData("click char1", "click MainGamePlayPanelForCharacter1(Clone)/PreviousButton")]
-	public void BackShowsTheMenuBannerAndMusicAndLeavesNoClone(string start, string back)
+	[Fact]
+	public void BackShowsTheMenuBannerAndMusicAndLeavesNoClone()
 	{
-		Assert.Equal("Active: MainMenu", Run("click PlayButton", start, back));
+		Assert.Equal("Active: MainMenu", Run("click PlayButton", "click PreviousButton"));
 		foreach(Transform child in root.transform)
 			Assert.DoesNotContain("(Clone)", child.gameObject.name);
 		Assert.Contains("6300978111 shown", output.ToString());
 		Assert.Contains("AudioSource.Stop Sound2", output.ToString());
 		Assert.Contains("AudioSource.Stop Sound3", output.ToString());
 		Assert.Contains("AudioSource.Play Music", output.ToString());
+	}
+
+	[Theory]
+	[InlineData("click MainGamePlayPanelForCharacter1(Clone)/PreviousButton")]
+	[InlineData("key Escape")]
+	public void BackOnAPlayPanelReturnsToTheSelection(string back)
+	{
+		Assert.Equal("Active: MainCharacterSelectionPanel(Clone)", Run("click PlayButton", "click char1", back));
+		Assert.Contains("6300978111 shown", output.ToString());
+		Assert.Equal("Active: MainMenu", Run("click PreviousButton"));
 	}
 
 	[Fact]
