@@ -1,6 +1,3 @@
-#if UNITY_ANDROID
-#endif
-
 using GoogleMobileAds.Api;
 
 namespace GoogleMobileAds.Common
