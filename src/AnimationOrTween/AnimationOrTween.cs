@@ -1,10 +1,10 @@
 using UnityEngine;
 namespace AnimationOrTween {
+/// <summary>
+/// Events that can start a tween; True and False variants fire on only one state of the event.
+/// </summary>
 public enum Trigger
 {
-	/// <summary>
-	/// Events that can start a tween; True and False variants fire on only one state of the event.
-	/// </summary>
 	OnClick,
 	OnHover,
 	OnPress,
@@ -21,11 +21,11 @@ public enum Trigger
 	OnSelectFalse,
 }
 
+/// <summary>
+/// Play direction, as a sign: -1 plays backward, 1 forward, 0 flips the current direction.
+/// </summary>
 public enum Direction
 {
-	/// <summary>
-	/// Play direction, as a sign: -1 plays backward, 1 forward, 0 flips the current direction.
-	/// </summary>
 	Reverse = -1,
 	Toggle = 0,
 	Forward = 1,
